@@ -15,9 +15,7 @@ namespace DorsaLix
         /// </summary>
         public void ThrowIfError()
         {
-            // Null, empty and whitespace-free messages count as no error; a whitespace-only
-            // message still throws here, though IsValid reports true for it.
-            if (!string.IsNullOrEmpty(ErrorMessage))
+            if (!string.IsNullOrWhiteSpace(ErrorMessage))
             {
                 // Callers rely on this to stop processing a key that failed to load or validate,
                 // instead of checking IsValid themselves.

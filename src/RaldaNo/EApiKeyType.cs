@@ -1,0 +1,12 @@
+using System.Runtime.Serialization;
+
+namespace RaldaNo
+{
+    /// <summary>
+    ///     Définit le type d'une clé d'API
+    /// </summary>
+    [DataContract]
+    public enum EApiKeyType
+    {
+    }
+}
